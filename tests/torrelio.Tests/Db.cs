@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using hmscommon;
+using hmscommon.Controls;
+using Npgsql;
+using torrelio;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace torrelio.Tests
+{
+    /// <summary>
+    /// テストの行（仕入先コード T9…）と設定の変更。Dispose で仕入先を消し、設定を戻す。
+    /// </summary>
+    public class Db : IDisposable
+    {
+        private readonly Dictionary<String, String> saved = new Dictionary<String, String>();
+
+        public Db()
+        {
+            exec("delete from msir where sir_cd like 'T9%'");
+        }
+
+        public static object exec(String sql, params object[] values)
+        {
+            using (NpgsqlConnection connection = DbUtil.open())
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    cmd.Parameters.AddWithValue("p" + i, values[i]);
+                }
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>
+        /// 仕入先を入れる（コード、名前、仮名、その他の列と値の組）
+        /// </summary>
+        public void supplier(String sirCd, String sirNm, String kana, params String[] columnValues)
+        {
+            exec("insert into msir (sir_cd, sir_nm, sir_kana) values (@p0, @p1, @p2)", sirCd, sirNm, kana);
+            for (int i = 0; i < columnValues.Length; i += 2)
+            {
+                exec("update msir set " + columnValues[i] + " = @p0 where sir_cd = @p1", columnValues[i + 1], sirCd);
+            }
+        }
+
+        public void setting(String code, String column, String value)
+        {
+            String key = code + "\t" + column;
+            if (!saved.ContainsKey(key))
+            {
+                saved[key] = (String)exec("select " + column + " from mcode where code_kbn = '99' and code = @p0", code);
+            }
+            exec("update mcode set " + column + " = @p0 where code_kbn = '99' and code = @p1", value, code);
+        }
+
+        public void setting(String code, String value)
+        {
+            setting(code, "code_nm", value);
+        }
+
+        /// <summary>
+        /// 起動と同じく画面を作って表示する
+        /// </summary>
+        public static BASV8030 open()
+        {
+            BASV8030 form = (BASV8030)Program.createMainForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static BaseGrid grid(BaseForm form)
+        {
+            return (BaseGrid)form.getControl("grdList");
+        }
+
+        public static List<String> codes(BaseForm form)
+        {
+            List<String> list = new List<String>();
+            foreach (DataGridViewRow row in grid(form).Rows)
+            {
+                String code = (String)row.Cells["sir_cd"].Value;
+                if (code.StartsWith("T9"))
+                {
+                    list.Add(code);
+                }
+            }
+            return list;
+        }
+
+        public void Dispose()
+        {
+            exec("delete from msir where sir_cd like 'T9%'");
+            foreach (KeyValuePair<String, String> entry in saved)
+            {
+                String[] key = entry.Key.Split('\t');
+                exec("update mcode set " + key[1] + " = @p0 where code_kbn = '99' and code = @p1", entry.Value, key[0]);
+            }
+            foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
+            {
+                form.Dispose();
+            }
+        }
+    }
+}
