@@ -111,5 +111,65 @@ namespace torrelio
         public String GroupId { get; set; }
         public BaseTextBox LinkObject { get; set; }
         public Control ParentCode { get; set; }
+
+        /// <summary>
+        /// コード欄の種別のコード一覧を開き、選んだコードをコード欄に入れる
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            try
+            {
+                using (CodeListForm list = new CodeListForm(String.IsNullOrEmpty(CodeKbn) ? LinkObject.CodeKbn : CodeKbn))
+                {
+                    if (list.ShowDialog(FindForm()) == DialogResult.OK && list.SelectedCode != null)
+                    {
+                        LinkObject.Value = list.SelectedCode;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ((BaseForm)FindForm()).parseError(ex);
+            }
+        }
+    }
+
+    /// <summary>
+    /// コード一覧：種別のコードと名称を並べ、ダブルクリックか OK で選んだコードを返す
+    /// </summary>
+    public class CodeListForm : Form
+    {
+        private ListBox lstCode = new ListBox();
+        private ArrayList codes;
+
+        public CodeListForm(String codeKbn)
+        {
+            codes = CodeUtil.getList(codeKbn);
+            foreach (Hashtable row in codes)
+            {
+                lstCode.Items.Add(row["code"] + "  " + row["code_nm"]);
+            }
+            Button btnOk = new Button();
+            btnOk.Text = "OK";
+            btnOk.Dock = DockStyle.Bottom;
+            btnOk.DialogResult = DialogResult.OK;
+            lstCode.Dock = DockStyle.Fill;
+            lstCode.DoubleClick += delegate { DialogResult = DialogResult.OK; };
+            Controls.Add(lstCode);
+            Controls.Add(btnOk);
+            AcceptButton = btnOk;
+            Text = "コード一覧";
+            ClientSize = new System.Drawing.Size(260, 300);
+            StartPosition = FormStartPosition.CenterParent;
+        }
+
+        /// <summary>
+        /// 選んだコード（選んでいなければ null）
+        /// </summary>
+        public String SelectedCode
+        {
+            get { return lstCode.SelectedIndex < 0 ? null : (String)((Hashtable)codes[lstCode.SelectedIndex])["code"]; }
+        }
     }
 }

@@ -132,7 +132,28 @@ namespace torrelio
 
             this.btnF05.Visible = true;
             this.btnF05.Click += delegate { run(delegate { logic.search(true); }); };
-            this.Load += delegate { run(delegate { logic.init(); }); };
+            this.Load += delegate
+            {
+                foreach (Control c in this.splitContainer1.Panel1.Controls)
+                {
+                    if (c is BaseTextBox)
+                    {
+                        c.KeyDown += conditionKeyDown;
+                    }
+                }
+                run(delegate { logic.init(); });
+            };
+        }
+
+        /// <summary>
+        /// 検索条件を Enter で確定したとき、直接検索する画面なら検索する
+        /// </summary>
+        private void conditionKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                run(delegate { logic.directSearch(); });
+            }
         }
 
         private void run(MethodInvoker action)

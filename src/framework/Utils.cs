@@ -125,6 +125,16 @@ namespace hmscommon
         }
 
         /// <summary>
+        /// 種別のコードと名称の一覧（コード順）
+        /// </summary>
+        public static ArrayList getList(String codeKbn)
+        {
+            Hashtable values = new Hashtable();
+            values["code_kbn"] = codeKbn;
+            return DbUtil.selectList("select code, code_nm from mcode where code_kbn = @code_kbn order by code", values, null);
+        }
+
+        /// <summary>
         /// コードの名称（無いコードは空）
         /// </summary>
         public static String getName(String codeKbn, String code)

@@ -114,6 +114,17 @@ namespace hmscommon
         }
 
         /// <summary>
+        /// 検索条件を Enter で確定したとき：直接検索する画面なら検索する
+        /// </summary>
+        public void directSearch()
+        {
+            if (isDirectSearch())
+            {
+                search(true);
+            }
+        }
+
+        /// <summary>
         /// 画面の項目の値を、その名前で画面ローカルの値に入れる
         /// </summary>
         protected void setInput()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using hmscommon;
 using hmscommon.Controls;
@@ -92,6 +93,45 @@ namespace torrelio.Tests
                 }
             }
             return list;
+        }
+
+        /// <summary>
+        /// action の間に開いたダイアログ（メッセージなど）を handle で操作し（無ければ閉じ）、その見出しを返す
+        /// </summary>
+        public static List<String> dialogs(Action action, Action<Form> handle = null)
+        {
+            List<String> titles = new List<String>();
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!(form is BaseForm) && form.Visible)
+                    {
+                        titles.Add(form.Text);
+                        if (handle != null) handle(form); else form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return titles;
+        }
+
+        /// <summary>
+        /// 利用者がそのコントロールでキーを押したときと同じく KeyDown を起こす
+        /// </summary>
+        public static void press(Control control, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) });
         }
 
         public void Dispose()
