@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using hmscommon;
@@ -18,6 +19,11 @@ namespace torrelio
         protected BaseButton btnF09;
         protected BaseButton btnF10;
         protected BaseButton btnF12;
+
+        /// <summary>
+        /// 開いた画面が表示するデータのキー（項目名から値）
+        /// </summary>
+        public Hashtable keyValues = new Hashtable();
 
         public BaseForm()
         {
@@ -97,7 +103,7 @@ namespace torrelio
 
     /// <summary>
     /// 一覧画面の基底クラス。上に検索条件（splitContainer1.Panel1）、下に頭文字ボタン（splitContainer2.Panel1）と一覧 grdList。
-    /// F5 で検索する。
+    /// F5 で検索し、F6 か行のダブルクリックで選んだ行を表示画面で開く。
     /// </summary>
     public class ViewListForm : BaseSearchForm
     {
@@ -132,6 +138,15 @@ namespace torrelio
 
             this.btnF05.Visible = true;
             this.btnF05.Click += delegate { run(delegate { logic.search(true); }); };
+            this.btnF06.Visible = true;
+            this.btnF06.Click += delegate { run(delegate { logic.view(); }); };
+            this.grdList.CellDoubleClick += delegate(object sender, DataGridViewCellEventArgs e)
+            {
+                if (e.RowIndex >= 0)
+                {
+                    run(delegate { logic.view(); });
+                }
+            };
             this.Load += delegate
             {
                 foreach (Control c in this.splitContainer1.Panel1.Controls)

@@ -1,31 +1,20 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using hmscommon.Controls;
-using Npgsql;
 using torrelio;
 
 namespace hmscommon
 {
     /// <summary>
     /// 一覧画面のロジックの基底クラス。
-    /// SQL スクリプトのパラメータは画面ローカルの値（setInput が画面の項目から名前ごとに入れ、setSearchCond が上書きする）。
+    /// SQL スクリプトのパラメータは画面ローカルの値で、setInput が画面の項目から名前ごとに入れ、setSearchCond が上書きする。
     /// </summary>
-    public abstract class ViewListLogic
+    public abstract class ViewListLogic : BaseLogic
     {
-        protected BaseSearchForm thisForm;
-
-        // 画面ローカルの値（SQL スクリプトのパラメータ）
-        private Hashtable sessionLocal = new Hashtable();
-
-        private NpgsqlConnection tranConnection = null;
-        private NpgsqlTransaction tran = null;
-
-        public ViewListLogic(BaseSearchForm _thisForm)
+        public ViewListLogic(BaseSearchForm _thisForm) : base(_thisForm)
         {
-            thisForm = _thisForm;
         }
 
         protected abstract BaseForm getViewForm();
@@ -133,7 +122,7 @@ namespace hmscommon
             {
                 if (c is BaseTextBox)
                 {
-                    sessionLocal[c.Name] = ((BaseTextBox)c).Value;
+                    setSessionLocalString(c.Name, ((BaseTextBox)c).Value);
                 }
             }
         }
@@ -143,156 +132,19 @@ namespace hmscommon
             setSearchCond();
         }
 
-        protected String getFieldString(String name)
-        {
-            Control c = thisForm.getControl(name);
-            return c == null ? "" : c.Text;
-        }
-
-        protected void setFieldString(String name, String value)
-        {
-            Control c = thisForm.getControl(name);
-            if (c != null)
-            {
-                c.Text = value;
-            }
-        }
-
-        protected String getSessionString(String name)
-        {
-            return SessionUtil.getSessionString(name);
-        }
-
-        protected void setSessionLocalString(String name, String value)
-        {
-            sessionLocal[name] = value;
-        }
-
         /// <summary>
-        /// 部分一致の LIKE パターンにする。入力された % _ \ は文字そのものとして扱う。空はそのまま（条件なし）。
+        /// 選んでいる行を表示画面（getViewForm）で開く。その行のキー項目の値を渡す。行を選んでいなければ何もしない。
         /// </summary>
-        protected String sqlString(String value)
+        public void view()
         {
-            if (String.IsNullOrEmpty(value))
+            BaseGrid grid = (BaseGrid)thisForm.getControl("grdList");
+            if (grid.SelectedRows.Count == 0)
             {
-                return "";
+                return;
             }
-            return "%" + value.Replace("\\", "\\\\").Replace("%", "\\%").Replace("_", "\\_") + "%";
-        }
-
-        /// <summary>
-        /// スクリプトを実行し、その行の列を画面ローカルの値に入れる
-        /// </summary>
-        protected void selectScript(String name)
-        {
-            ArrayList list = selectScriptList(name);
-            if (list.Count > 0)
-            {
-                foreach (DictionaryEntry entry in (Hashtable)list[0])
-                {
-                    sessionLocal[entry.Key] = DbUtil.getDbStringNoTrim(entry.Value);
-                }
-            }
-        }
-
-        protected ArrayList selectScriptList(String name)
-        {
-            return DbUtil.selectList(File.ReadAllText(scriptPath(name + ".sql")), sessionLocal, tran);
-        }
-
-        protected int updateScript(String name)
-        {
-            return DbUtil.execute(File.ReadAllText(scriptPath(name + ".sql")), sessionLocal, tran);
-        }
-
-        /// <summary>
-        /// 画面のスクリプト（scripts/画面名/）のパス
-        /// </summary>
-        private String scriptPath(String fileName)
-        {
-            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scripts", thisForm.GetType().Name, fileName);
-        }
-
-        protected void beginTran()
-        {
-            tranConnection = DbUtil.open();
-            tran = tranConnection.BeginTransaction();
-        }
-
-        protected void commitTran()
-        {
-            tran.Commit();
-            closeTran();
-        }
-
-        protected void rollbackTran()
-        {
-            if (tran != null)
-            {
-                tran.Rollback();
-                closeTran();
-            }
-        }
-
-        private void closeTran()
-        {
-            tranConnection.Close();
-            tran = null;
-            tranConnection = null;
-        }
-
-        protected void setGroupVisible(String groupId, bool visible)
-        {
-            foreach (Control c in allControls(thisForm))
-            {
-                String id = c is BaseTextBox ? ((BaseTextBox)c).GroupId
-                    : c is BaseLabel ? ((BaseLabel)c).GroupId
-                    : c is BaseButton ? ((BaseButton)c).GroupId
-                    : c is CodeListButton ? ((CodeListButton)c).GroupId : null;
-                if (groupId.Equals(id))
-                {
-                    c.Visible = visible;
-                }
-            }
-        }
-
-        protected void setFieldVisible(String name, bool visible)
-        {
-            thisForm.getControl(name).Visible = visible;
-        }
-
-        /// <summary>
-        /// 一覧の列の表示を切り替える。fitWidth（列幅の詰め直し）を true で呼ぶ画面はない。
-        /// </summary>
-        protected void setListColVisible(String gridName, String[] columns, bool visible, bool fitWidth)
-        {
-            BaseGrid grid = (BaseGrid)thisForm.getControl(gridName);
-            foreach (String column in columns)
-            {
-                grid.Columns[column].Visible = visible;
-            }
-        }
-
-        protected void showModal(Form form)
-        {
-            form.ShowDialog(thisForm);
-        }
-
-        protected void cursorNormal(Form form)
-        {
-            form.Cursor = Cursors.Default;
-        }
-
-        private static IEnumerable<Control> allControls(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control child in allControls(c))
-                {
-                    yield return child;
-                }
-            }
+            BaseForm form = getViewForm();
+            form.keyValues[getKeyFieldId()] = DbUtil.getDbStringNoTrim(grid.SelectedRows[0].Cells[getKeyFieldId()].Value);
+            showModal(form);
         }
     }
 }

@@ -107,7 +107,7 @@ namespace torrelio.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!(form is BaseForm) && form.Visible)
+                    if (form.Modal && form.Visible)
                     {
                         titles.Add(form.Text);
                         if (handle != null) handle(form); else form.Close();
