@@ -92,7 +92,7 @@ public class BASV8030Logic : ViewListLogic
             this.setFieldString("eig_cd", this.getSessionString("login_eig_cd"));
         }
 
-        this.setGroupVisible("output", "1".Equals(CodeUtil.getName("99", "exp-v8030")));
+        this.setGroupVisible("output", "1".Equals(CodeUtil.getName("99", "exp-v8030")) || "2".Equals(CodeUtil.getName("99", "exp-v8030")));
         this.setFieldVisible("btnSF08", "1".Equals(CodeUtil.getName("99", "imp-v8030")));
         if ("1".Equals(CodeUtil.getName("99", "msir-cat")))
         {
