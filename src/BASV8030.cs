@@ -905,7 +905,7 @@ namespace torrelio {
             this.output_no.ImeManualMode = false;
             this.output_no.IsDynamic = false;
             this.output_no.KeepBackColor = ((byte)(0));
-            this.output_no.Location = new System.Drawing.Point(114, 8);
+            this.output_no.Location = new System.Drawing.Point(864, 4);
             this.output_no.LockReadOnlyMode = true;
             this.output_no.MaxValue = 2147483647;
             this.output_no.MinValue = -2147483648;

@@ -198,9 +198,9 @@ public class BASV8030Logic : ViewListLogic
     /// <summary>
     /// 帳票の出力処理を実施する
     /// </summary>
-    private void doOutput()
+    public override void doOutput()
     {
-        String reportId = this.getFieldString("ouput_no");
+        String reportId = this.getFieldString("output_no");
         // With no report chosen, nothing happens.
         if (String.IsNullOrEmpty(reportId))
         {
@@ -209,7 +209,7 @@ public class BASV8030Logic : ViewListLogic
         // The report class name is taken from koumoku1 of code type 41. The selection is cleared
         // before the report opens, so the next output needs a new choice.
         String reportName = CodeUtil.getObject("41", reportId)["koumoku1"].ToString();
-        this.setFieldString("ouput_no", "");
+        this.setFieldString("output_no", "");
 
         BaseForm report = (BaseForm)AssemblyUtil.createInstance(reportName);
         this.showModal(report);

@@ -18,7 +18,8 @@ insert into mcode (code_kbn, code, code_nm, koumoku1, koumoku2) values
     ('45', '2', '部品', '', ''),
     ('45', '3', '消耗品', '', ''),
     ('79', '1', '本社', '', ''),
-    ('79', '2', '大阪営業所', '', '')
+    ('79', '2', '大阪営業所', '', ''),
+    ('41', '1', '仕入先一覧表', 'BASR8030', '')  -- 帳票番号（koumoku1 は帳票の画面）
 on conflict do nothing;
 
 insert into mmessage (msg_id, msg_text) values

@@ -162,6 +162,40 @@ namespace hmscommon
             }
         }
 
+        /// <summary>
+        /// 一覧の列（名前、見出し、幅をタブで区切った行）を画面のファイルから読み込む
+        /// </summary>
+        protected void loadLayout(BaseGrid grid)
+        {
+            grid.Columns.Clear();
+            foreach (String line in File.ReadAllLines(scriptPath(grid.Name + ".tsv")))
+            {
+                String[] parts = line.Split('\t');
+                DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+                column.Name = parts[0];
+                column.HeaderText = parts[1];
+                column.Width = int.Parse(parts[2]);
+                grid.Columns.Add(column);
+            }
+        }
+
+        /// <summary>
+        /// 検索結果の行を一覧に表示する（列名の値を各列に）
+        /// </summary>
+        protected void showList(BaseGrid grid, ArrayList list)
+        {
+            grid.Rows.Clear();
+            foreach (Hashtable row in list)
+            {
+                object[] values = new object[grid.Columns.Count];
+                foreach (DataGridViewColumn column in grid.Columns)
+                {
+                    values[column.Index] = row[column.Name];
+                }
+                grid.Rows.Add(values);
+            }
+        }
+
         protected void showModal(Form form)
         {
             form.ShowDialog(thisForm);

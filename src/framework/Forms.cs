@@ -103,7 +103,7 @@ namespace torrelio
 
     /// <summary>
     /// 一覧画面の基底クラス。上に検索条件（splitContainer1.Panel1）、下に頭文字ボタン（splitContainer2.Panel1）と一覧 grdList。
-    /// F5 で検索し、F6 か行のダブルクリックで選んだ行を表示画面で開く。
+    /// F5 で検索し、F6 か行のダブルクリックで選んだ行を表示画面で開き、F9 で出力する。
     /// </summary>
     public class ViewListForm : BaseSearchForm
     {
@@ -138,6 +138,8 @@ namespace torrelio
 
             this.btnF05.Visible = true;
             this.btnF05.Click += delegate { run(delegate { logic.search(true); }); };
+            this.btnF09.Visible = true;
+            this.btnF09.Click += delegate { run(delegate { logic.doOutput(); }); };
             this.btnF06.Visible = true;
             this.btnF06.Click += delegate { run(delegate { logic.view(); }); };
             this.grdList.CellDoubleClick += delegate(object sender, DataGridViewCellEventArgs e)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.IO;
 using System.Windows.Forms;
 using hmscommon.Controls;
 using torrelio;
@@ -61,23 +60,6 @@ namespace hmscommon
         }
 
         /// <summary>
-        /// 一覧の列（名前、見出し、幅をタブで区切った行）を画面のファイルから読み込む
-        /// </summary>
-        private void loadLayout(BaseGrid grid)
-        {
-            grid.Columns.Clear();
-            foreach (String line in File.ReadAllLines(scriptPath(grid.Name + ".tsv")))
-            {
-                String[] parts = line.Split('\t');
-                DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-                column.Name = parts[0];
-                column.HeaderText = parts[1];
-                column.Width = int.Parse(parts[2]);
-                grid.Columns.Add(column);
-            }
-        }
-
-        /// <summary>
         /// 検索して一覧に表示する。showNoData が true なら、該当なしをメッセージで知らせる。
         /// </summary>
         public void search(bool showNoData)
@@ -85,21 +67,18 @@ namespace hmscommon
             setInput();
             prepareSearch();
             ArrayList list = selectScriptList("load_grdList");
-            BaseGrid grid = (BaseGrid)thisForm.getControl("grdList");
-            grid.Rows.Clear();
-            foreach (Hashtable row in list)
-            {
-                object[] values = new object[grid.Columns.Count];
-                foreach (DataGridViewColumn column in grid.Columns)
-                {
-                    values[column.Index] = row[column.Name];
-                }
-                grid.Rows.Add(values);
-            }
+            showList((BaseGrid)thisForm.getControl("grdList"), list);
             if (list.Count < 1 && showNoData)
             {
                 MessageUtil.showMessage("HMSVCOMN_05");
             }
+        }
+
+        /// <summary>
+        /// F9（出力）で呼ぶ。帳票を出力する画面が上書きする。
+        /// </summary>
+        public virtual void doOutput()
+        {
         }
 
         /// <summary>
