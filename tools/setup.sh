@@ -17,5 +17,5 @@ pg_lsclusters -h | grep -q . || pg_createcluster "$ver" main
 pg_ctlcluster "$ver" main start >/dev/null 2>&1 || true
 sql() { su postgres -c "psql -qAtc \"$1\""; }
 [ "$(sql "select 1 from pg_roles where rolname = 'torrelio'")" = 1 ] || sql "create role torrelio login password 'torrelio'"
-[ "$(sql "select 1 from pg_database where datname = 'torrelio'")" = 1 ] || sql "create database torrelio owner torrelio"
+[ "$(sql "select 1 from pg_database where datname = 'torrelio'")" = 1 ] || sql "create database torrelio owner torrelio encoding 'UTF8' locale 'C.UTF-8' template template0"
 PGPASSWORD=torrelio PGOPTIONS='-c client_min_messages=warning' psql -q -h localhost -U torrelio -d torrelio -v ON_ERROR_STOP=1 -f src/db/schema.sql -f src/db/seed.sql
