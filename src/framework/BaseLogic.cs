@@ -97,7 +97,7 @@ namespace hmscommon
         /// <summary>
         /// 画面のスクリプト（scripts/画面名/）のパス
         /// </summary>
-        protected String scriptPath(String fileName)
+        private String scriptPath(String fileName)
         {
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scripts", thisForm.GetType().Name, fileName);
         }
