@@ -23,12 +23,7 @@ namespace torrelio {
         /// </summary>
         protected override void OnLoad(EventArgs e) {
             base.OnLoad(e);
-            try {
-                logic.load();
-
-            } catch (Exception ex) {
-                this.parseError(ex);
-            }
+            this.run(logic.load);
         }
 
         private void InitializeComponent()

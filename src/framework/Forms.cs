@@ -86,6 +86,21 @@ namespace torrelio
         }
 
         /// <summary>
+        /// 処理を実行し、エラーは利用者に表示する
+        /// </summary>
+        protected void run(MethodInvoker action)
+        {
+            try
+            {
+                action();
+            }
+            catch (Exception ex)
+            {
+                this.parseError(ex);
+            }
+        }
+
+        /// <summary>
         /// エラーを利用者に表示する
         /// </summary>
         public void parseError(Exception ex)
@@ -170,18 +185,6 @@ namespace torrelio
             if (e.KeyCode == Keys.Enter)
             {
                 run(delegate { logic.directSearch(); });
-            }
-        }
-
-        private void run(MethodInvoker action)
-        {
-            try
-            {
-                action();
-            }
-            catch (Exception ex)
-            {
-                this.parseError(ex);
             }
         }
     }
