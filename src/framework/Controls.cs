@@ -118,7 +118,7 @@ namespace torrelio
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            try
+            ((BaseForm)FindForm()).run(delegate
             {
                 using (CodeListForm list = new CodeListForm(String.IsNullOrEmpty(CodeKbn) ? LinkObject.CodeKbn : CodeKbn))
                 {
@@ -127,11 +127,7 @@ namespace torrelio
                         LinkObject.Value = list.SelectedCode;
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                ((BaseForm)FindForm()).parseError(ex);
-            }
+            });
         }
     }
 

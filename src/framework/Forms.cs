@@ -88,7 +88,7 @@ namespace torrelio
         /// <summary>
         /// 処理を実行し、エラーは利用者に表示する
         /// </summary>
-        protected void run(MethodInvoker action)
+        protected internal void run(MethodInvoker action)
         {
             try
             {
