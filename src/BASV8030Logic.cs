@@ -320,7 +320,8 @@ public class BASV8030Logic : ViewListLogic
             this.setCellValue(oSheet, rowNo, 2, "仕入先名");
             this.setCellValue(oSheet, rowNo, 3, "郵便番号");
             this.setCellValue(oSheet, rowNo, 4, "住所");
-            this.setCellValue(oSheet, rowNo, 5, "電話番号");
+            this.setCellValue(oSheet, rowNo, 5, "住所2");
+            this.setCellValue(oSheet, rowNo, 6, "電話番号");
             rowNo++;
 
             foreach (Hashtable hsRow in hsList)
@@ -331,16 +332,17 @@ public class BASV8030Logic : ViewListLogic
                 setCellString(oSheet, rowNo, 2, DbUtil.getDbStringNoTrim(hsRow["sir_nm"]));
                 setCellString(oSheet, rowNo, 3, DbUtil.getDbStringNoTrim(hsRow["zip_no"]));
                 setCellString(oSheet, rowNo, 4, DbUtil.getDbStringNoTrim(hsRow["addr1"]));
-                setCellString(oSheet, rowNo, 5, DbUtil.getDbStringNoTrim(hsRow["tel_no"]));                
+                setCellString(oSheet, rowNo, 5, DbUtil.getDbStringNoTrim(hsRow["addr2"]));
+                setCellString(oSheet, rowNo, 6, DbUtil.getDbStringNoTrim(hsRow["tel_no"]));                
 
                 rowNo++;
             }
 
             // Only the header row at row 2 gets borders.
-            oSheet.Range("A2:E2").Style.Border.SetTopBorder(XLBorderStyleValues.Thin);
-            oSheet.Range("A2:E2").Style.Border.SetBottomBorder(XLBorderStyleValues.Thin);
-            oSheet.Range("A2:E2").Style.Border.SetLeftBorder(XLBorderStyleValues.Thin);
-            oSheet.Range("A2:E2").Style.Border.SetRightBorder(XLBorderStyleValues.Thin);
+            oSheet.Range("A2:F2").Style.Border.SetTopBorder(XLBorderStyleValues.Thin);
+            oSheet.Range("A2:F2").Style.Border.SetBottomBorder(XLBorderStyleValues.Thin);
+            oSheet.Range("A2:F2").Style.Border.SetLeftBorder(XLBorderStyleValues.Thin);
+            oSheet.Range("A2:F2").Style.Border.SetRightBorder(XLBorderStyleValues.Thin);
 
             oSheet.ColumnsUsed().AdjustToContents();
 
@@ -362,6 +364,7 @@ public class BASV8030Logic : ViewListLogic
 
             if (book != null)
             {
+                book.Dispose();
                 book = null;
             }
         }
@@ -457,12 +460,12 @@ public class BASV8030Logic : ViewListLogic
         int col_tel_no = 6;
 
         // Data starts at row 3, so rows 1 and 2 are skipped; this matches doExport's layout, which
-        // writes a date in row 1 and headers in row 2. Columns differ, though: import reads six
-        // columns with addr2 in column 5 and tel_no in column 6.
+        // writes a date in row 1, headers in row 2 and the same six columns, with addr2 in column 5
+        // and tel_no in column 6.
         int rowNo = 3;
         int iRowCount = 1;
-        // Only rows up to 9999 are read. The loop stops at the first row where any of the six
-        // cells is empty, and rows already written stay in the transaction.
+        // Only rows up to 9999 are read. The loop stops at the first row where any cell but the
+        // optional addr2 is empty, and rows already written stay in the transaction.
         for (rowNo = 3; rowNo < 10000; rowNo++)
         {
             //仕入コードなければ終了
@@ -490,10 +493,6 @@ public class BASV8030Logic : ViewListLogic
                 return;
             }
             String addr2 = getCellString(oSheet, rowNo, col_addr2);
-            if (String.IsNullOrEmpty(addr2))
-            {
-                return;
-            }
             String tel_no = getCellString(oSheet, rowNo, col_tel_no);
             if (String.IsNullOrEmpty(tel_no))
             {

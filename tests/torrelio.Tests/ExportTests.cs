@@ -30,7 +30,7 @@ namespace torrelio.Tests
         /// <summary>
         /// 保存ダイアログの後の段（doExport）を画面のロジックで呼ぶ
         /// </summary>
-        private static List<String> doExport(BASV8030 form, String fileName)
+        internal static List<String> doExport(BASV8030 form, String fileName)
         {
             object logic = typeof(ViewListForm).GetField("logic", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             MethodInfo method = logic.GetType().GetMethod("doExport", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -41,8 +41,8 @@ namespace torrelio.Tests
         public void OwnLayoutWritesTheFoundSuppliersAsText()
         {
             db.setting("exp-v8030", "2");
-            db.supplier("T9001", "テスト商事", "テ", "zip_no", "0120345", "addr1", "東京都", "tel_no", "0312345678");
-            db.supplier("T9002", "テスト工業", "カ", "zip_no", "0600001", "addr1", "札幌市", "tel_no", "0111111111");
+            db.supplier("T9001", "テスト商事", "テ", "zip_no", "0120345", "addr1", "東京都", "addr2", "1-1", "tel_no", "0312345678");
+            db.supplier("T9002", "テスト工業", "カ", "zip_no", "0600001", "addr1", "札幌市", "addr2", "2-2", "tel_no", "0111111111");
             db.supplier("T9003", "別会社", "テ");
             BASV8030 form = Db.open();
             Assert.True(form.getControl("btnSF02").Visible);
@@ -54,10 +54,10 @@ namespace torrelio.Tests
             {
                 IXLWorksheet sheet = book.Worksheet(1);
                 Assert.Equal(DateTime.Today, sheet.Cell(1, 1).GetDateTime().Date);
-                Assert.Equal(new[] { "仕入先コード", "仕入先名", "郵便番号", "住所", "電話番号" }, row(sheet, 2));
-                Assert.Equal(XLBorderStyleValues.Thin, sheet.Cell(2, 3).Style.Border.TopBorder);
-                Assert.Equal(new[] { "T9001", "テスト商事", "0120345", "東京都", "0312345678" }, row(sheet, 3));
-                Assert.Equal(new[] { "T9002", "テスト工業", "0600001", "札幌市", "0111111111" }, row(sheet, 4));
+                Assert.Equal(new[] { "仕入先コード", "仕入先名", "郵便番号", "住所", "住所2", "電話番号" }, row(sheet, 2));
+                Assert.Equal(XLBorderStyleValues.Thin, sheet.Cell(2, 6).Style.Border.TopBorder);
+                Assert.Equal(new[] { "T9001", "テスト商事", "0120345", "東京都", "1-1", "0312345678" }, row(sheet, 3));
+                Assert.Equal(new[] { "T9002", "テスト工業", "0600001", "札幌市", "2-2", "0111111111" }, row(sheet, 4));
                 Assert.Equal(XLDataType.Text, sheet.Cell(3, 5).DataType);
                 Assert.Equal("@", sheet.Cell(3, 5).Style.NumberFormat.Format);
                 Assert.True(sheet.Cell(5, 1).IsEmpty());

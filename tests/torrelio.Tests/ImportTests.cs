@@ -76,15 +76,33 @@ namespace torrelio.Tests
                      new[] { "T9002", "取込工業", "0600001", "札幌市", "2-2", "011-222-2222" },
                      new[] { "T9001", "取込商事改", "1000002", "東京都港区", "3-3", "03-3333-3333" },
                      new[] { "T9003", "住所2なし", "1000003", "東京都", "", "03-4444-4444" },
-                     new[] { "T9004", "空行の後", "1000004", "東京都", "4-4", "03-5555-5555" });
+                     new[] { "T9004", "電話なし", "1000004", "東京都", "4-4", "" },
+                     new[] { "T9005", "空行の後", "1000005", "東京都", "5-5", "03-5555-5555" });
             BASV8030 form = Db.open();
 
             Assert.Equal(new[] { "HMSVCOMN_01" }, sf8(form, file).Where(t => t.StartsWith("HMS")));
 
-            Assert.Equal(2L, Db.exec("select count(*) from msir where sir_cd like 'T9%'"));
+            Assert.Equal(3L, Db.exec("select count(*) from msir where sir_cd like 'T9%'"));
             Assert.Equal("取込商事改,1000002,東京都港区,3-3,03-3333-3333", Db.exec("select concat_ws(',', sir_nm, zip_no, addr1, addr2, tel_no) from msir where sir_cd = 'T9001'"));
             Db.press(form, Keys.F5);
-            Assert.Equal(new[] { "T9001", "T9002" }, Db.codes(form));
+            Assert.Equal(new[] { "T9001", "T9002", "T9003" }, Db.codes(form));
+        }
+
+        [Fact]
+        public void ImportsTheScreensOwnExport()
+        {
+            db.setting("exp-v8030", "2");
+            db.supplier("T9001", "出力商事", "シ", "zip_no", "1000001", "addr1", "東京都", "tel_no", "03-1111-1111");
+            db.supplier("T9002", "出力工業", "シ", "zip_no", "0600001", "addr1", "札幌市", "addr2", "北ビル", "tel_no", "011-222-2222");
+            BASV8030 form = Db.open();
+            form.getControl("sir_nm").Text = "出力";
+            ExportTests.doExport(form, file);
+            Db.exec("update msir set sir_nm = '変更' where sir_cd like 'T9%'");
+
+            Assert.Equal(new[] { "HMSVCOMN_01" }, sf8(form, file).Where(t => t.StartsWith("HMS")));
+
+            Assert.Equal("出力商事,1000001,東京都,,03-1111-1111;出力工業,0600001,札幌市,北ビル,011-222-2222",
+                Db.exec("select string_agg(concat_ws(',', sir_nm, zip_no, addr1, addr2, tel_no), ';' order by sir_cd) from msir where sir_cd like 'T9%'"));
         }
 
         [Fact]

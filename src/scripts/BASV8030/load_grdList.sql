@@ -1,5 +1,5 @@
 -- 仕入先一覧。空の条件は絞らない。sir_nm、tel_no、biko1 は sqlString の部分一致パターン、addr1 は前方一致。
-select s.sir_cd, s.sir_nm, s.sir_rnm, c.code_nm as cat_nm, s.zip_no, s.addr1, s.tel_no, s.mob_no,
+select s.sir_cd, s.sir_nm, s.sir_rnm, c.code_nm as cat_nm, s.zip_no, s.addr1, s.addr2, s.tel_no, s.mob_no,
        s.shime_dd, s.pay_md, s.kaisyu_cond, s.kaisyu_site, s.kaisyu_cond2, s.kaisyu_site2, s.tegata_ratio,
        s.biko1, s.biko2
   from msir s
