@@ -100,7 +100,7 @@ namespace torrelio {
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void rdo_CheckedChanged(object sender, EventArgs e) {
+        private void rdo_Click(object sender, EventArgs e) {
 
             // This handler is wired to Click, not CheckedChanged, so clicking the already selected
             // initial runs the search again.
@@ -748,7 +748,7 @@ namespace torrelio {
             this.rdo_10.TabStop = true;
             this.rdo_10.Text = "全";
             this.rdo_10.UseVisualStyleBackColor = true;
-            this.rdo_10.Click += new System.EventHandler(this.rdo_CheckedChanged);
+            this.rdo_10.Click += new System.EventHandler(this.rdo_Click);
             // 
             // rdo_9
             // 
@@ -761,7 +761,7 @@ namespace torrelio {
             this.rdo_9.TabIndex = 2173;
             this.rdo_9.Text = "わ";
             this.rdo_9.UseVisualStyleBackColor = true;
-            this.rdo_9.Click += new System.EventHandler(this.rdo_CheckedChanged);
+            this.rdo_9.Click += new System.EventHandler(this.rdo_Click);
             // 
             // rdo_8
             // 
@@ -774,7 +774,7 @@ namespace torrelio {
             this.rdo_8.TabIndex = 2172;
             this.rdo_8.Text = "ら";
             this.rdo_8.UseVisualStyleBackColor = true;
-            this.rdo_8.Click += new System.EventHandler(this.rdo_CheckedChanged);
+            this.rdo_8.Click += new System.EventHandler(this.rdo_Click);
             // 
             // rdo_7
             // 
@@ -787,7 +787,7 @@ namespace torrelio {
             this.rdo_7.TabIndex = 2171;
             this.rdo_7.Text = "や";
             this.rdo_7.UseVisualStyleBackColor = true;
-            this.rdo_7.Click += new System.EventHandler(this.rdo_CheckedChanged);
+            this.rdo_7.Click += new System.EventHandler(this.rdo_Click);
             // 
             // rdo_6
             // 
@@ -800,7 +800,7 @@ namespace torrelio {
             this.rdo_6.TabIndex = 2170;
             this.rdo_6.Text = "ま";
             this.rdo_6.UseVisualStyleBackColor = true;
-            this.rdo_6.Click += new System.EventHandler(this.rdo_CheckedChanged);
+            this.rdo_6.Click += new System.EventHandler(this.rdo_Click);
             // 
             // rdo_0
             // 
@@ -813,7 +813,7 @@ namespace torrelio {
             this.rdo_0.TabIndex = 2164;
             this.rdo_0.Text = "あ";
             this.rdo_0.UseVisualStyleBackColor = true;
-            this.rdo_0.Click += new System.EventHandler(this.rdo_CheckedChanged);
+            this.rdo_0.Click += new System.EventHandler(this.rdo_Click);
             // 
             // rdo_5
             // 
@@ -826,7 +826,7 @@ namespace torrelio {
             this.rdo_5.TabIndex = 2169;
             this.rdo_5.Text = "は";
             this.rdo_5.UseVisualStyleBackColor = true;
-            this.rdo_5.Click += new System.EventHandler(this.rdo_CheckedChanged);
+            this.rdo_5.Click += new System.EventHandler(this.rdo_Click);
             // 
             // rdo_1
             // 
@@ -839,7 +839,7 @@ namespace torrelio {
             this.rdo_1.TabIndex = 2165;
             this.rdo_1.Text = "か";
             this.rdo_1.UseVisualStyleBackColor = true;
-            this.rdo_1.Click += new System.EventHandler(this.rdo_CheckedChanged);
+            this.rdo_1.Click += new System.EventHandler(this.rdo_Click);
             // 
             // rdo_4
             // 
@@ -852,7 +852,7 @@ namespace torrelio {
             this.rdo_4.TabIndex = 2168;
             this.rdo_4.Text = "な";
             this.rdo_4.UseVisualStyleBackColor = true;
-            this.rdo_4.Click += new System.EventHandler(this.rdo_CheckedChanged);
+            this.rdo_4.Click += new System.EventHandler(this.rdo_Click);
             // 
             // rdo_2
             // 
@@ -865,7 +865,7 @@ namespace torrelio {
             this.rdo_2.TabIndex = 2166;
             this.rdo_2.Text = "さ";
             this.rdo_2.UseVisualStyleBackColor = true;
-            this.rdo_2.Click += new System.EventHandler(this.rdo_CheckedChanged);
+            this.rdo_2.Click += new System.EventHandler(this.rdo_Click);
             // 
             // rdo_3
             // 
@@ -878,7 +878,7 @@ namespace torrelio {
             this.rdo_3.TabIndex = 2167;
             this.rdo_3.Text = "た";
             this.rdo_3.UseVisualStyleBackColor = true;
-            this.rdo_3.Click += new System.EventHandler(this.rdo_CheckedChanged);
+            this.rdo_3.Click += new System.EventHandler(this.rdo_Click);
             // 
             // output_no
             // 
