@@ -169,3 +169,22 @@ namespace torrelio
         }
     }
 }
+
+namespace hmscommon.Controls
+{
+    /// <summary>
+    /// 一覧グリッド（読み取り専用、行選択）
+    /// </summary>
+    public class BaseGrid : DataGridView
+    {
+        public BaseGrid()
+        {
+            this.AllowUserToAddRows = false;
+            this.AllowUserToDeleteRows = false;
+            this.ReadOnly = true;
+            this.RowHeadersVisible = false;
+            this.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.MultiSelect = false;
+        }
+    }
+}
