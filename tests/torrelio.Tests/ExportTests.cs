@@ -58,8 +58,8 @@ namespace torrelio.Tests
                 Assert.Equal(XLBorderStyleValues.Thin, sheet.Cell(2, 6).Style.Border.TopBorder);
                 Assert.Equal(new[] { "T9001", "テスト商事", "0120345", "東京都", "1-1", "0312345678" }, row(sheet, 3));
                 Assert.Equal(new[] { "T9002", "テスト工業", "0600001", "札幌市", "2-2", "0111111111" }, row(sheet, 4));
-                Assert.Equal(XLDataType.Text, sheet.Cell(3, 5).DataType);
-                Assert.Equal("@", sheet.Cell(3, 5).Style.NumberFormat.Format);
+                Assert.Equal(XLDataType.Text, sheet.Cell(3, 6).DataType);
+                Assert.Equal("@", sheet.Cell(3, 6).Style.NumberFormat.Format);
                 Assert.True(sheet.Cell(5, 1).IsEmpty());
             }
         }
